@@ -1,0 +1,29 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The engine is static, as the real one is, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>A console host on a fresh engine and, unless one is given, a fresh PlayerPrefs file.</summary>
+class Session
+{
+	readonly StringWriter output = new StringWriter();
+	readonly ConsoleHost host;
+
+	public Session(string prefs = null)
+	{
+		host = new ConsoleHost(output);
+		Engine.PrefsFile = prefs ?? Path.GetTempFileName();
+	}
+
+	/// <summary>Runs the commands, one a line, and returns what the host printed meanwhile.</summary>
+	public string Run(string commands)
+	{
+		foreach (var line in commands.Split('\n'))
+			host.Run(line);
+		var printed = output.ToString();
+		output.GetStringBuilder().Clear();
+		return printed;
+	}
+}
