@@ -59,6 +59,10 @@ public class ConsoleHost
 			case "get":
 				output.WriteLine(args[2] + " = " + Format(Get(Target(args[0], args[1]), args[2])));
 				break;
+			case "call":
+				var target = Target(args[0], args[1]);
+				(target.GetType().GetMethod(args[2], Type.EmptyTypes) ?? throw new ArgumentException("unknown method " + args[2])).Invoke(target, null);
+				break;
 			case "run":
 				for (int frames = (int)Math.Round(Number(args[0]) / Engine.Step); frames > 0; frames--)
 					Engine.Frame();
