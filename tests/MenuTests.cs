@@ -25,7 +25,7 @@ size 1920 1080");
 		Assert.Equal("scene LevelSelect\n", game.Run("tap 400 250\nrun 0.02"));
 	}
 
-	static string LevelSelect =>
+	internal static string LevelSelect =>
 		"load LevelSelect\nobject UI\nadd UI LevelScript\nset UI LevelScript rect_Goback 0 0 50 50\n" +
 		string.Concat(Enumerable.Range(1, 12).Select(n => $"set UI LevelScript rect_L{n} {n * 100} 100 50 50\n"));
 
