@@ -89,7 +89,7 @@ public class ConsoleHost
 
 	static GameObject Find(string name)
 	{
-		return Engine.Objects.FirstOrDefault(o => o.name == name && o != null) ?? throw new ArgumentException("unknown object " + name);
+		return Engine.Objects.FirstOrDefault(o => o.name == name) ?? throw new ArgumentException("unknown object " + name);
 	}
 
 	static Type TypeOf(string name, Type kind)

@@ -76,7 +76,7 @@ namespace UnityEngine
 					if (c is MonoBehaviour m)
 						scripts.Add(m);
 			foreach (var s in scripts)
-				if (!s.started && Live(s))
+				if (!s.started && Active(s))
 				{
 					s.started = true;
 					Send(s, "Start");
@@ -86,7 +86,7 @@ namespace UnityEngine
 					Send(s, "Update");
 			foreach (var s in scripts)
 				foreach (var r in s.repeats)
-					for (; r.next <= clock && Live(s); r.next += r.rate)
+					for (; r.next <= clock && Active(s); r.next += r.rate)
 						Send(s, r.method);
 			Physics.Contacts();
 			Controls.Clear();
@@ -114,9 +114,9 @@ namespace UnityEngine
 				c.gameObject.components.Remove(c);
 		}
 
-		static bool Live(Component c)
+		static bool Active(Component c)
 		{
-			return c != null && c.gameObject.activeSelf;
+			return c.gameObject.activeSelf;
 		}
 
 		/// <summary>
@@ -125,7 +125,7 @@ namespace UnityEngine
 		/// </summary>
 		internal static void Send(Component target, string message, object argument = null)
 		{
-			if (!(target is MonoBehaviour) || !Live(target))
+			if (!(target is MonoBehaviour) || !Active(target))
 				return;
 			var type = target.GetType();
 			if (!methods.TryGetValue((type, message), out var method))

@@ -87,7 +87,7 @@ namespace UnityEngine
 		/// <summary>Only live, active objects are found.</summary>
 		public static GameObject Find(string name)
 		{
-			return Engine.objects.Find(o => o.name == name && o.activeSelf && !o.destroyed);
+			return Engine.objects.Find(o => o.name == name && o.activeSelf);
 		}
 	}
 

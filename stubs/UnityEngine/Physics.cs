@@ -31,9 +31,9 @@ namespace UnityEngine
 		{
 			var all = new List<Collider>();
 			foreach (var o in Engine.objects)
-				if (o.activeSelf && o != null)
+				if (o.activeSelf)
 					foreach (var c in o.components)
-						if (c is Collider collider && c != null)
+						if (c is Collider collider)
 							all.Add(collider);
 			return all;
 		}
