@@ -99,8 +99,14 @@ public class ConsoleHost
 
 	static object Target(string name, string type)
 	{
+		return Part(name, type == "GameObject" ? typeof(GameObject) : TypeOf(type, typeof(Component)));
+	}
+
+	/// <summary>The named object itself, or its component of that type.</summary>
+	static object Part(string name, Type type)
+	{
 		var o = Find(name);
-		return type == "GameObject" ? o : o.GetComponent(TypeOf(type, typeof(Component))) ?? throw new ArgumentException("no " + type + " on " + name);
+		return type == typeof(GameObject) ? o : o.GetComponent(type) ?? throw new ArgumentException("no " + type.Name + " on " + name);
 	}
 
 	static (Type type, Func<object> get, Action<object> set) MemberOf(object target, string name)
@@ -135,8 +141,7 @@ public class ConsoleHost
 			return new Vector3(Number(values[0]), Number(values[1]), Number(values[2]));
 		if (type == typeof(Rect))
 			return new Rect(Number(values[0]), Number(values[1]), Number(values[2]), Number(values[3]));
-		var o = Find(values[0]);
-		return type == typeof(GameObject) ? o : o.GetComponent(type) ?? throw new ArgumentException("no " + type.Name + " on " + values[0]);
+		return Part(values[0], type);
 	}
 
 	static string Format(object value)

@@ -15,7 +15,7 @@ namespace UnityEngine
 
 		public void Call(string methodName, params object[] args)
 		{
-			instance.GetType().GetMethod(methodName).Invoke(instance, args);
+			Call<object>(methodName, args);
 		}
 
 		public T Call<T>(string methodName, params object[] args)
