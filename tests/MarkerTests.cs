@@ -7,6 +7,10 @@ public class MarkerTests
 	static string Civilians(string script, int count) => string.Concat(Enumerable.Range(1, count).Select(i =>
 		$"object C{i}\nset C{i} Transform position {Places[i - 1]}\nset M {script} civ_{i} C{i}\n"));
 
+	/// <summary>The passengers in the order they are picked up: 1 to count, or the last one first.</summary>
+	static int[] Order(int count, bool lastFirst) =>
+		Enumerable.Range(1, count).Select(i => lastFirst ? (i + count - 2) % count + 1 : i).ToArray();
+
 	static readonly string[] Places = { "5 0 0", "-5 0 0", "0 5 0", "0 -5 0", "0 0 5", "0 0 -5" };
 	static readonly string[] Directions = { "(1, 0, 0)", "(-1, 0, 0)", "(0, 1, 0)", "(0, -1, 0)", "(0, 0, 1)", "(0, 0, -1)" };
 
@@ -15,17 +19,22 @@ public class MarkerTests
 	[InlineData("blips1", 3)]
 	[InlineData("blips3", 1)]
 	[InlineData("blips4", 6)]
-	public void OnlyTheFirstPassengerLeftHasItsMarkerThenTheDropZone(string script, int count)
+	[InlineData("blips", 4, true)]
+	[InlineData("blips1", 3, true)]
+	[InlineData("blips4", 6, true)]
+	public void OnlyTheFirstPassengerLeftHasItsMarkerThenTheDropZone(string script, int count, bool lastFirst = false)
 	{
 		var game = new Session();
 		game.Run($"object DZ\nset DZ GameObject activeSelf false\nobject M\nadd M {script}\nset M {script} drop_zone_blip DZ\n" + Civilians(script, count) +
 			string.Concat(Enumerable.Range(1, count).Select(i => $"object B{i}\nset M {script} blip_{i} B{i}\n")));
 		var look = string.Concat(Enumerable.Range(1, count).Select(i => $"get B{i} GameObject activeSelf\n")) + "get DZ GameObject activeSelf";
 		string Shown(int marker) => string.Concat(Enumerable.Range(1, count + 1).Select(i => $"activeSelf = {(i == marker ? "true" : "false")}\n"));
-		for (int k = 1; k <= count; k++)
+		var left = Enumerable.Range(1, count).ToList();
+		foreach (var k in Order(count, lastFirst))
 		{
-			Assert.Equal(Shown(k), game.Run("run 0.05\n" + look));
+			Assert.Equal(Shown(left[0]), game.Run("run 0.05\n" + look));
 			Object.Destroy(GameObject.Find("C" + k));
+			left.Remove(k);
 		}
 		Assert.Equal(Shown(count + 1), game.Run("run 0.05\n" + look));
 	}
@@ -38,16 +47,25 @@ public class MarkerTests
 	[InlineData("lookat4", 3, true)]
 	[InlineData("lookat5", 4, true)]
 	[InlineData("lookat6", 6, true)]
-	public void PointerFacesTheFirstPassengerLeftThenTheDropZone(string script, int count, bool facesDropZone)
+	[InlineData("lookat", 3, false, true)]
+	[InlineData("lookat1", 2, true, true)]
+	[InlineData("lookat2", 2, true, true)]
+	[InlineData("lookat4", 3, true, true)]
+	[InlineData("lookat5", 4, true, true)]
+	[InlineData("lookat6", 6, true, true)]
+	public void PointerFacesTheFirstPassengerLeftThenTheDropZone(string script, int count, bool facesDropZone, bool lastFirst = false)
 	{
 		var game = new Session();
 		game.Run($"object M\nadd M {script}\nobject DZ\nset DZ Transform position 5 5 0\nset M {script} drop_zone DZ\n" + Civilians(script, count));
-		for (int k = 1; k <= count; k++)
+		var left = Enumerable.Range(1, count).ToList();
+		foreach (var k in Order(count, lastFirst))
 		{
-			Assert.Equal($"forward = {Directions[k - 1]}\n", game.Run("run 0.05\nget M Transform forward"));
+			// Turned away once the last pickup is gone, so each check shows that a later frame aimed the pointer.
+			Assert.Equal($"forward = {Directions[left[0] - 1]}\n", game.Run("run 0.05\nset M Transform forward 1 0 1\nrun 0.05\nget M Transform forward"));
 			Object.Destroy(GameObject.Find("C" + k));
+			left.Remove(k);
 		}
-		Assert.Equal($"forward = {(facesDropZone ? "(0.71, 0.71, 0)" : Directions[count - 1])}\n", game.Run("run 0.05\nget M Transform forward"));
+		Assert.Equal($"forward = {(facesDropZone ? "(0.71, 0.71, 0)" : Directions[Order(count, lastFirst)[count - 1] - 1])}\n", game.Run("run 0.05\nget M Transform forward"));
 	}
 
 	[Fact]

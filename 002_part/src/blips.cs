@@ -22,7 +22,7 @@ void start () {}
 
 
 void Update () {
-	if(civ_4 != null){
+	if(civ_1 != null || civ_2 != null || civ_3 != null || civ_4 != null){
 	if(civ_1 != null){
 blip_1.SetActive (true);
 	    blip_2.SetActive (false);
@@ -48,9 +48,12 @@ blip_1.SetActive (true);
     blip_4.SetActive (true);
 		}
 	}
-    // Once all four are gone, the drop-zone marker replaces the last civilian marker.
+    // Once all four are gone, the drop-zone marker replaces the civilian markers.
     if(civ_1 == null && civ_2 == null && civ_3 == null && civ_4 == null){
     drop_zone_blip.SetActive (true);
+    blip_1.SetActive (false);
+    blip_2.SetActive (false);
+    blip_3.SetActive (false);
     blip_4.SetActive (false);
 }
 }

@@ -18,7 +18,7 @@ void start () {}
 
 
 void Update () {
-	if(civ_3 != null){
+	if(civ_1 != null || civ_2 != null || civ_3 != null){
 		if(civ_1 != null){
 		
 		blip_1.SetActive (true);
@@ -43,9 +43,11 @@ void Update () {
 		drop_zone_blip.SetActive (false);
 }
 }
-		// Sits outside the civ_3 guard, so it still runs after the last civilian is removed.
+		// Sits outside the guard, so it still runs after the last civilian is removed.
 		if(civ_1 == null && civ_2 == null && civ_3 == null){
 		drop_zone_blip.SetActive (true);
+		blip_1.SetActive (false);
+		blip_2.SetActive (false);
 		blip_3.SetActive (false);
 }
 }

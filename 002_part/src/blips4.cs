@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Six-civilian version. Every branch sets all seven markers, so exactly one civilian marker shows
-/// while civ_6 exists.
+/// while any civilian exists.
 /// </summary>
 public class blips4 : MonoBehaviour {
 public GameObject blip_1;
@@ -25,9 +25,9 @@ void start () {}
 
 
 void Update () {
-	// The per-civilian branches run only while civ_6 exists. After it is destroyed, only the final
-	// check below runs.
-	if(civ_6 != null){
+	// The per-civilian branches run while any civilian exists. Once all six are destroyed, only the
+	// final check below runs.
+	if(civ_1 != null || civ_2 != null || civ_3 != null || civ_4 != null || civ_5 != null || civ_6 != null){
 	if(civ_1 != null){
 		drop_zone_blip.SetActive (false);
 		blip_1.SetActive (true);
@@ -84,9 +84,14 @@ void Update () {
 		blip_6.SetActive (true);
 		}
 	}
-		// All six are gone, so show the drop zone and hide the sixth marker.
+		// All six are gone, so show the drop zone and hide the civilian markers.
 		if(civ_1 == null && civ_2 == null && civ_3 == null && civ_4 == null && civ_5 == null && civ_6 == null){
 		drop_zone_blip.SetActive (true);
+		blip_1.SetActive (false);
+		blip_2.SetActive (false);
+		blip_3.SetActive (false);
+		blip_4.SetActive (false);
+		blip_5.SetActive (false);
 		blip_6.SetActive (false);
 }
 }

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Aims at the first remaining civilian, checked in order. It turns only while drop_zone and civ_3
-/// both exist.
+/// Aims at the first remaining civilian, checked in order. It turns only while drop_zone and a
+/// civilian both exist.
 /// </summary>
 public class lookat : MonoBehaviour {
 	public Transform civ_1;
@@ -17,7 +17,7 @@ public class lookat : MonoBehaviour {
 
 	void Update () {
 	
-	if(drop_zone != null && civ_3 != null){
+	if(drop_zone != null && (civ_1 != null || civ_2 != null || civ_3 != null)){
 		if(civ_1 != null){
 		transform.LookAt (civ_1.position);
 }

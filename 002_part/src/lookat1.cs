@@ -16,7 +16,7 @@ public class lookat1 : MonoBehaviour {
 	
 	void Update () {
 		
-		if(civ_2 != null){
+		if(civ_1 != null || civ_2 != null){
 			if(civ_1 != null){
 				transform.LookAt (civ_1.position);
 			}

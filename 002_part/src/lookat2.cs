@@ -15,7 +15,7 @@ public class lookat2 : MonoBehaviour {
 	}
 	
 	void Update () {
-		if(civ_2 != null){
+		if(civ_1 != null || civ_2 != null){
 		if(civ_1 != null){
 			transform.LookAt (civ_1.position);
 		}

@@ -16,7 +16,7 @@ public class lookat5 : MonoBehaviour {
 	}
 	
 	void Update () {
-		if(civ_4 != null){
+		if(civ_1 != null || civ_2 != null || civ_3 != null || civ_4 != null){
 			if(civ_1 != null){
 				transform.LookAt (civ_1.position);
 			}
@@ -32,7 +32,7 @@ public class lookat5 : MonoBehaviour {
 				
 				transform.LookAt (civ_4.position);
 			}}
-		// Sits outside the civ_4 guard, so it takes over once all four are destroyed.
+		// Sits outside the guard, so it takes over once all four are destroyed.
 		if(civ_1 == null && civ_2 == null && civ_3 == null && civ_4 == null && drop_zone != null){
 			
 			transform.LookAt (drop_zone.position);

@@ -19,7 +19,7 @@ public class lookat6 : MonoBehaviour {
 	
 	void Update () {
 		
-		if(civ_6 != null){
+		if(civ_1 != null || civ_2 != null || civ_3 != null || civ_4 != null || civ_5 != null || civ_6 != null){
 			if(civ_1 != null){
 				transform.LookAt (civ_1.position);
 			}
