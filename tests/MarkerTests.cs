@@ -58,14 +58,15 @@ public class MarkerTests
 		var game = new Session();
 		game.Run($"object M\nadd M {script}\nobject DZ\nset DZ Transform position 5 5 0\nset M {script} drop_zone DZ\n" + Civilians(script, count));
 		var left = Enumerable.Range(1, count).ToList();
-		foreach (var k in Order(count, lastFirst))
+		var order = Order(count, lastFirst);
+		foreach (var k in order)
 		{
 			// Turned away once the last pickup is gone, so each check shows that a later frame aimed the pointer.
 			Assert.Equal($"forward = {Directions[left[0] - 1]}\n", game.Run("run 0.05\nset M Transform forward 1 0 1\nrun 0.05\nget M Transform forward"));
 			Object.Destroy(GameObject.Find("C" + k));
 			left.Remove(k);
 		}
-		Assert.Equal($"forward = {(facesDropZone ? "(0.71, 0.71, 0)" : Directions[Order(count, lastFirst)[count - 1] - 1])}\n", game.Run("run 0.05\nget M Transform forward"));
+		Assert.Equal($"forward = {(facesDropZone ? "(0.71, 0.71, 0)" : Directions[order[count - 1] - 1])}\n", game.Run("run 0.05\nget M Transform forward"));
 	}
 
 	[Fact]
