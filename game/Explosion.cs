@@ -1,7 +1,6 @@
 using UnityEngine;
 
 public class Explosion : MonoBehaviour {
-	float health_bar1;
 	// Use this for initialization
 	void Start () {
 	
@@ -14,9 +13,7 @@ public class Explosion : MonoBehaviour {
 		{  
 		    // Each player hit takes 20 off the width of the health rect on "RCCMainCamera (1)". No
 		    // floor is applied here.
-		    health_bar1 = GameObject.Find("RCCMainCamera (1)").GetComponent<NewBehaviourScript3>().healthR.width;
-			health_bar1 -= 20;
-		   GameObject.Find("RCCMainCamera (1)").GetComponent<NewBehaviourScript3>().healthR.width = health_bar1 ;
+		    GameObject.Find("RCCMainCamera (1)").GetComponent<NewBehaviourScript3>().healthR.width -= 20;
 		}
 		
 		

@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class Explosion2 : MonoBehaviour {
 
-	float health_bar1;
 	// Use this for initialization
 	void Start () {
 	
@@ -15,9 +14,7 @@ public class Explosion2 : MonoBehaviour {
 		{  
 			// Each player hit takes 20 off the width of the health rect on "RCCMainCamera (1)". No
 			// floor is applied here.
-			health_bar1 = GameObject.Find("RCCMainCamera (1)").GetComponent<NewBehaviourScript6>().healthR.width;
-			health_bar1 -= 20;
-			GameObject.Find("RCCMainCamera (1)").GetComponent<NewBehaviourScript6>().healthR.width = health_bar1 ;
+			GameObject.Find("RCCMainCamera (1)").GetComponent<NewBehaviourScript6>().healthR.width -= 20;
 		}
 		
 		
