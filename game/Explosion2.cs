@@ -6,10 +6,10 @@ public class Explosion2 : MonoBehaviour {
 	void Start () {
 	
 	}
-	void OnCollisionEnter(Collision col2)
+	void OnCollisionEnter(Collision col)
 	{
 		
-		if(col2.gameObject.tag == "Player")
+		if(col.gameObject.tag == "Player")
 			
 		{  
 			// Each player hit takes 20 off the width of the health rect on "RCCMainCamera (1)". No
