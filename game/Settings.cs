@@ -24,7 +24,7 @@ public class Settings : MonoBehaviour {
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(scaleX, scaleY, 1));
 		
 		if (GUI.Button (rect_set, string.Empty, set)) {
-			countera();
+			CountPress();
 
 			
 			if(counter == 1)
@@ -48,7 +48,7 @@ public class Settings : MonoBehaviour {
 
 
 
-	void countera()
+	void CountPress()
 	{
 		counter++;
 		// The reset to 0 is followed at once by an increment, so the counter lands on 1. It is 0
