@@ -7,7 +7,7 @@ public class HudTests
 	const string AdStart = "ad init YOUR_UNITY_ADS_GAME_ID\nad start YOUR_HEYZAP_PUBLISHER_ID\nad fetch video default\nad fetch interstitial default\n";
 
 	static string Level(string hud, float health) =>
-		$"load 1\nobject Drop\nobject Cam\nadd Cam {hud}\nset Cam {hud} healthR 0 0 {health} 10\nset Cam {hud} Drop_point Drop\n";
+		"load 1\n" + Session.Hud(hud, health);
 
 	static string IncScore(string hud, int times) => string.Concat(Enumerable.Repeat($"call Cam {hud} IncScore\n", times));
 

@@ -8,9 +8,6 @@ public class LevelTests
 	const string Away = "set Taxi Transform position 0 0 10\nrun 0.05\n";
 	const string Into = "set Taxi Transform position 0 0 0\nrun 0.05\n";
 
-	static string Hud(string hud, string camera = "Cam") =>
-		$"object Drop\nobject \"{camera}\"\nadd \"{camera}\" {hud}\nset \"{camera}\" {hud} healthR 0 0 100 10\nset \"{camera}\" {hud} Drop_point Drop\n";
-
 	[Theory]
 	[InlineData("animationScript", "NewBehaviourScript")]
 	[InlineData("animationScript1", "NewBehaviourScript3")]
@@ -24,7 +21,7 @@ public class LevelTests
 	public void PassengerWalksToTheStoppedTaxiAndScoresOnTouch(string passenger, string hud)
 	{
 		var game = new Session();
-		game.Run("load 1\n" + Taxi + "set Taxi Transform position 0 0 41\n" + Hud(hud) +
+		game.Run("load 1\n" + Taxi + "set Taxi Transform position 0 0 41\n" + Session.Hud(hud) +
 			$"object P\nadd P Collider\nadd P Animator\nadd P {passenger}\nset P {passenger} eye P\nset P {passenger} cam Cam");
 		var look = "run 1\nget P Animator walker\nget P Transform position";
 		Assert.EndsWith("walker = false\nposition = (0, 0, 0)\n", game.Run(look));
@@ -38,7 +35,7 @@ public class LevelTests
 	public void DropZoneGoesWhenThePlayerEntersAndTheHudEndsTheLevel()
 	{
 		var game = new Session();
-		game.Run("load 5\n" + Hud("NewBehaviourScript4") + "add Drop Collider\nset Drop Collider isTrigger true\nadd Drop DropZone\n" +
+		game.Run("load 5\n" + Session.Hud("NewBehaviourScript4") + "add Drop Collider\nset Drop Collider isTrigger true\nadd Drop DropZone\n" +
 			"object Car\nadd Car Collider\n" + Taxi + Away);
 		Assert.Equal("log I am in score\n", game.Run("call Cam NewBehaviourScript4 IncScore\nrun 0.5"));
 		Assert.Equal("scene LevelSelect\n", game.Run(Into));
@@ -76,7 +73,7 @@ public class LevelTests
 	public void HazardHitsWearTheHealthDownUntilTheLevelEnds(string hazard, string hud)
 	{
 		var game = new Session();
-		game.Run("load 3\n" + Hud(hud, "RCCMainCamera (1)") + $"object Wall\nadd Wall Collider\nobject Hazard\nadd Hazard Collider\nadd Hazard {hazard}\n" + Taxi + Away);
+		game.Run("load 3\n" + Session.Hud(hud, camera: "RCCMainCamera (1)") + $"object Wall\nadd Wall Collider\nobject Hazard\nadd Hazard Collider\nadd Hazard {hazard}\n" + Taxi + Away);
 		var hit = Into + Away;
 		Assert.Equal("healthR.width = 80\n", game.Run(hit + $"get \"RCCMainCamera (1)\" {hud} healthR.width"));
 		Assert.EndsWith("scene GameEnd\n", game.Run(hit + hit + hit + Into));

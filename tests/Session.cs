@@ -17,6 +17,10 @@ class Session
 		Engine.PrefsFile = prefs ?? Path.GetTempFileName();
 	}
 
+	/// <summary>Commands for a level HUD on the camera object, with its health rect and a Drop object as its drop point.</summary>
+	public static string Hud(string hud, float health = 100, string camera = "Cam") =>
+		$"object Drop\nobject \"{camera}\"\nadd \"{camera}\" {hud}\nset \"{camera}\" {hud} healthR 0 0 {health} 10\nset \"{camera}\" {hud} Drop_point Drop\n";
+
 	/// <summary>Runs the commands, one a line, and returns what the host printed meanwhile.</summary>
 	public string Run(string commands)
 	{
